@@ -1,0 +1,78 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPointerEnterHandler, IPointerExitHandler
+{
+	public Image containerImage;
+	public Image receivingImage;
+	private Color normalColor;
+	public Color highlightColor = Color.yellow;
+	public GameObject bus;
+	private Renderer rend;
+	public int varmaterial;
+	void Start () {
+
+		rend = bus.GetComponent<Renderer>();
+		
+	}
+    public void OnEnable()
+    {
+        if (containerImage != null)
+            normalColor = receivingImage.color;
+        
+    }
+    
+    public void OnDrop(PointerEventData data)
+    {
+        // The highlight is cleared before the receiver check, so it goes away even when nothing is
+        // repainted.
+        containerImage.color = normalColor;
+        if (receivingImage == null)
+            return;
+
+        Image dropSprite = GetDropSprite(data);
+		if (dropSprite!= null)
+		{
+			receivingImage.color = dropSprite.color;
+			// varmaterial must be a valid index into the bus renderer's material array.
+			// Renderer.materials gives per-renderer material instances, so only this bus changes.
+			rend.materials [varmaterial].color = dropSprite.color;
+		}
+    }
+
+    public void OnPointerEnter(PointerEventData data)
+    {
+        if (containerImage == null)
+            return;
+
+        Image dropSprite = GetDropSprite(data);
+		if (dropSprite != null)
+        {
+			containerImage.color = highlightColor;
+			// Hovering with a dragged swatch repaints the bus as a preview before any drop.
+			rend.materials [varmaterial].color = dropSprite.color;
+		}
+    }
+
+    public void OnPointerExit(PointerEventData data)
+    {
+        if (containerImage == null)
+            return;
+
+        containerImage.color = normalColor;
+    }
+
+    private Image GetDropSprite(PointerEventData data)
+    {
+        // pointerDrag is null when nothing is being dragged, so plain hovers change nothing.
+        var originalObj = data.pointerDrag;
+        if (originalObj == null)
+            return null;
+
+        var dragMe = originalObj.GetComponent<Image>();
+        if (dragMe == null)
+            return null;
+
+        return dragMe;
+    }
+}
