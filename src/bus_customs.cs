@@ -18,7 +18,7 @@ public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPo
     public void OnEnable()
     {
         if (containerImage != null)
-            normalColor = receivingImage.color;
+            normalColor = containerImage.color;
         
     }
     
