@@ -19,7 +19,7 @@ public class DamageManager : MonoBehaviour {
 
     public void ApplyDamage(int damage)
 	{ 
-		if (HP < 0) {return;}
+		if (HP <= 0) {return;}
 		if (HitSound.Length > 0)
 			AudioSource.PlayClipAtPoint(HitSound[Random.Range(0,HitSound.Length)], transform.position);
 		

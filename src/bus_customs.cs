@@ -9,6 +9,7 @@ public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPo
 	public Color highlightColor = Color.yellow;
 	public GameObject bus;
 	private Renderer rend;
+	private Color busColor;
 	public int varmaterial;
 	void Start () {
 
@@ -26,7 +27,8 @@ public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPo
     {
         // The highlight is cleared before the receiver check, so it goes away even when nothing is
         // repainted.
-        containerImage.color = normalColor;
+        if (containerImage != null)
+            containerImage.color = normalColor;
         if (receivingImage == null)
             return;
 
@@ -50,6 +52,7 @@ public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPo
         {
 			containerImage.color = highlightColor;
 			// Hovering with a dragged swatch repaints the bus as a preview before any drop.
+			busColor = rend.materials [varmaterial].color;
 			rend.materials [varmaterial].color = dropSprite.color;
 		}
     }
@@ -60,6 +63,9 @@ public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPo
             return;
 
         containerImage.color = normalColor;
+        // Leaving while still dragging takes the preview off the bus; after a drop nothing is dragged.
+        if (GetDropSprite(data) != null)
+            rend.materials [varmaterial].color = busColor;
     }
 
     private Image GetDropSprite(PointerEventData data)

@@ -43,6 +43,7 @@ public class Tests
 		Assert.Equal(s.swatch.color, s.bus.materials[1].color);
 		s.slot.OnPointerExit(drag);
 		Assert.Equal(slotColour, s.slot.containerImage.color);
+		Assert.Equal(busColour, s.bus.materials[1].color);
 		s.slot.OnPointerEnter(drag);
 		s.bus.materials[1].color = busColour;
 		s.slot.OnDrop(drag);
@@ -61,6 +62,7 @@ public class Tests
 		s.trafficCar.ApplyDamage(50);
 		Assert.False(s.trafficCar.gameObject);
 		s.trafficCar.ApplyDamage(50);
+		Assert.Equal(0, s.trafficCar.HP);
 		Assert.Equal(killed + 1, GamePlayController.killedEnemyGamePlayControllerClass);
 		Assert.False(s.player.gameOverPanel.activeSelf);
 	}
