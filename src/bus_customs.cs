@@ -32,13 +32,13 @@ public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPo
         if (receivingImage == null)
             return;
 
-        Image dropSprite = GetDropSprite(data);
-		if (dropSprite!= null)
+        Image dropImage = GetDropImage(data);
+		if (dropImage!= null)
 		{
-			receivingImage.color = dropSprite.color;
+			receivingImage.color = dropImage.color;
 			// varmaterial must be a valid index into the bus renderer's material array.
 			// Renderer.materials gives per-renderer material instances, so only this bus changes.
-			rend.materials [varmaterial].color = dropSprite.color;
+			rend.materials [varmaterial].color = dropImage.color;
 		}
     }
 
@@ -47,13 +47,13 @@ public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPo
         if (containerImage == null)
             return;
 
-        Image dropSprite = GetDropSprite(data);
-		if (dropSprite != null)
+        Image dropImage = GetDropImage(data);
+		if (dropImage != null)
         {
 			containerImage.color = highlightColor;
 			// Hovering with a dragged swatch repaints the bus as a preview before any drop.
 			busColor = rend.materials [varmaterial].color;
-			rend.materials [varmaterial].color = dropSprite.color;
+			rend.materials [varmaterial].color = dropImage.color;
 		}
     }
 
@@ -64,11 +64,11 @@ public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPo
 
         containerImage.color = normalColor;
         // Leaving while still dragging takes the preview off the bus; after a drop nothing is dragged.
-        if (GetDropSprite(data) != null)
+        if (GetDropImage(data) != null)
             rend.materials [varmaterial].color = busColor;
     }
 
-    private Image GetDropSprite(PointerEventData data)
+    private Image GetDropImage(PointerEventData data)
     {
         // pointerDrag is null when nothing is being dragged, so plain hovers change nothing.
         var originalObj = data.pointerDrag;
