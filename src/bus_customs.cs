@@ -75,10 +75,6 @@ public class bus_customs : MonoBehaviour, IEventSystemHandler, IDropHandler, IPo
         if (originalObj == null)
             return null;
 
-        var dragMe = originalObj.GetComponent<Image>();
-        if (dragMe == null)
-            return null;
-
-        return dragMe;
+        return originalObj.GetComponent<Image>();
     }
 }
