@@ -6,7 +6,7 @@ public class DamageManager : MonoBehaviour {
 	public GameObject Effect;
 	public int HP = 100;
 
-    private bool killCarIncrementent;
+    private bool killCarIncremented;
 
     public static int killedEnemy = 0;
 
@@ -29,14 +29,14 @@ public class DamageManager : MonoBehaviour {
 	}
     private void killCarIncrementer()
     {
-        if (!killCarIncrementent && gameObject.tag == "trafficCar")
+        if (!killCarIncremented && gameObject.tag == "trafficCar")
         {
             GamePlayController.killedEnemyGamePlayControllerClass += 1;
             Debug.Log("I kill enemy damage element");
         }
           
         // The flag is set whatever the tag, so a traffic car is counted at most once.
-        killCarIncrementent = true;
+        killCarIncremented = true;
         
     }
 	private void Dead()
